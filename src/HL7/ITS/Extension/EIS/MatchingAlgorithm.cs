@@ -12,6 +12,7 @@ namespace MinoTia.HL7.ITS.Extension.EIS
     [XmlType(TypeName = "MatchingAlgorithm", Namespace = "urn://EISDatacontracts")]
     [DataContract(Namespace = "urn://EISDatacontracts", Name = "MatchingAlgorithm")]
     [KnownType(typeof(MatchingAlgorithmBool))]
+    [KnownType(typeof(MatchingAlgorithmByte))]
     [KnownType(typeof(MatchingAlgorithmIntRealDateTime))]
     [KnownType(typeof(MatchingAlgorithmString))]
     [KnownType(typeof(MatchingAlgorithmRole))]

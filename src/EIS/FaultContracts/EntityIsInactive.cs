@@ -1,0 +1,20 @@
+using System;
+using System.Xml.Serialization;
+
+namespace MinoTia.EIS.FaultContracts
+{
+    /// <summary>
+    /// Entity is inactive.
+    /// </summary>
+    [Serializable]
+    [XmlType(TypeName = "EntityIsInactive", Namespace = "urn://EISFaultContracts")]
+    public class EntityIsInactive : EISFault
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="EntityIsInactive"/> class.
+        /// </summary>
+        /// <param name="identifier">The identifier concerned.</param>
+        public EntityIsInactive(string identifier)
+            : base(EIS_ERROR_CODE.EntityIsInactive, "Entity is inactive", identifier) { }
+    }
+}

@@ -1,0 +1,20 @@
+using System;
+using System.Xml.Serialization;
+
+namespace MinoTia.EIS.FaultContracts
+{
+    /// <summary>
+    /// Function for match already exists.
+    /// </summary>
+    [Serializable]
+    [XmlType(TypeName = "FunctionForMatchAlreadyExists", Namespace = "urn://EISFaultContracts")]
+    public class FunctionForMatchAlreadyExists : EISFault
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="FunctionForMatchAlreadyExists"/> class.
+        /// </summary>
+        /// <param name="identifier">The identifier concerned.</param>
+        public FunctionForMatchAlreadyExists(string identifier)
+            : base(EIS_ERROR_CODE.FunctionForMatchAlreadyExists, "Function for match already exists", identifier) { }
+    }
+}

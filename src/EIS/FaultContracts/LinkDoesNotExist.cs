@@ -1,0 +1,20 @@
+using System;
+using System.Xml.Serialization;
+
+namespace MinoTia.EIS.FaultContracts
+{
+    /// <summary>
+    /// Link does not exist.
+    /// </summary>
+    [Serializable]
+    [XmlType(TypeName = "LinkDoesNotExist", Namespace = "urn://EISFaultContracts")]
+    public class LinkDoesNotExist : EISFault
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="LinkDoesNotExist"/> class.
+        /// </summary>
+        /// <param name="identifier">The identifier concerned.</param>
+        public LinkDoesNotExist(string identifier)
+            : base(EIS_ERROR_CODE.LinkDoesNotExist, "Link does not exist", identifier) { }
+    }
+}

@@ -1,0 +1,20 @@
+using System;
+using System.Xml.Serialization;
+
+namespace MinoTia.EIS.FaultContracts
+{
+    /// <summary>
+    /// Trait identifier does not exist.
+    /// </summary>
+    [Serializable]
+    [XmlType(TypeName = "TraitIdentifierDoesNotExist", Namespace = "urn://EISFaultContracts")]
+    public class TraitIdentifierDoesNotExist : EISFault
+    {
+        /// <summary>
+        /// Initializes a new instance of the <see cref="TraitIdentifierDoesNotExist"/> class.
+        /// </summary>
+        /// <param name="identifier">The identifier concerned.</param>
+        public TraitIdentifierDoesNotExist(string identifier)
+            : base(EIS_ERROR_CODE.TraitIdentifierDoesNotExist, "Trait identifier does not exist", identifier) { }
+    }
+}
