@@ -10,9 +10,6 @@ namespace MinoTia.EIS.FaultContracts
     [XmlType(TypeName = "AuthorizationReadDenied", Namespace = "urn://EISFaultContracts")]
     public class AuthorizationReadDenied : EISFault
     {
-        /// <summary>
-        /// Initializes a new instance of the <see cref="AuthorizationReadDenied"/> class.
-        /// </summary>
         /// <param name="identifier">The identifier concerned.</param>
         public AuthorizationReadDenied(string identifier)
             : base(EIS_ERROR_CODE.AuthorizationReadDenied, "Read access denied", identifier) { }

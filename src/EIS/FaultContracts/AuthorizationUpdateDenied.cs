@@ -10,9 +10,6 @@ namespace MinoTia.EIS.FaultContracts
     [XmlType(TypeName = "AuthorizationUpdateDenied", Namespace = "urn://EISFaultContracts")]
     public class AuthorizationUpdateDenied : EISFault
     {
-        /// <summary>
-        /// Initializes a new instance of the <see cref="AuthorizationUpdateDenied"/> class.
-        /// </summary>
         /// <param name="identifier">The identifier concerned.</param>
         public AuthorizationUpdateDenied(string identifier)
             : base(EIS_ERROR_CODE.AuthorizationUpdateDenied, "Update access denied", identifier) { }

@@ -10,9 +10,6 @@ namespace MinoTia.EIS.FaultContracts
     [XmlType(TypeName = "DataTypeUnknown", Namespace = "urn://EISFaultContracts")]
     public class DataTypeUnknown : EISFault
     {
-        /// <summary>
-        /// Initializes a new instance of the <see cref="DataTypeUnknown"/> class.
-        /// </summary>
         /// <param name="identifier">The identifier concerned.</param>
         public DataTypeUnknown(string identifier)
             : base(EIS_ERROR_CODE.DataTypeUnknown, "Data type unknown or value not of the trait's data type", identifier) { }

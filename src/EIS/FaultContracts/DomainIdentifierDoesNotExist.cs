@@ -10,9 +10,6 @@ namespace MinoTia.EIS.FaultContracts
     [XmlType(TypeName = "DomainIdentifierDoesNotExist", Namespace = "urn://EISFaultContracts")]
     public class DomainIdentifierDoesNotExist : EISFault
     {
-        /// <summary>
-        /// Initializes a new instance of the <see cref="DomainIdentifierDoesNotExist"/> class.
-        /// </summary>
         /// <param name="identifier">The identifier concerned.</param>
         public DomainIdentifierDoesNotExist(string identifier)
             : base(EIS_ERROR_CODE.DomainIdentifierDoesNotExist, "Domain identifier does not exist", identifier) { }

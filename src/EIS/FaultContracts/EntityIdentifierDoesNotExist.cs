@@ -10,9 +10,6 @@ namespace MinoTia.EIS.FaultContracts
     [XmlType(TypeName = "EntityIdentifierDoesNotExist", Namespace = "urn://EISFaultContracts")]
     public class EntityIdentifierDoesNotExist : EISFault
     {
-        /// <summary>
-        /// Initializes a new instance of the <see cref="EntityIdentifierDoesNotExist"/> class.
-        /// </summary>
         /// <param name="identifier">The identifier concerned.</param>
         public EntityIdentifierDoesNotExist(string identifier)
             : base(EIS_ERROR_CODE.EntityIdentifierDoesNotExist, "Entity identifier does not exist", identifier) { }

@@ -10,9 +10,6 @@ namespace MinoTia.EIS.FaultContracts
     [XmlType(TypeName = "EntityIdentifierMustBeUniqueForEntityTypeOnDomain", Namespace = "urn://EISFaultContracts")]
     public class EntityIdentifierMustBeUniqueForEntityTypeOnDomain : EISFault
     {
-        /// <summary>
-        /// Initializes a new instance of the <see cref="EntityIdentifierMustBeUniqueForEntityTypeOnDomain"/> class.
-        /// </summary>
         /// <param name="identifier">The identifier concerned.</param>
         public EntityIdentifierMustBeUniqueForEntityTypeOnDomain(string identifier)
             : base(EIS_ERROR_CODE.EntityIdentifierMustBeUniqueForEntityTypeOnDomain, "Entity identifier must be unique for the entity type on the domain", identifier) { }

@@ -10,9 +10,6 @@ namespace MinoTia.EIS.FaultContracts
     [XmlType(TypeName = "EntityIdentifierNotAssignedToEntityTypeOnDomain", Namespace = "urn://EISFaultContracts")]
     public class EntityIdentifierNotAssignedToEntityTypeOnDomain : EISFault
     {
-        /// <summary>
-        /// Initializes a new instance of the <see cref="EntityIdentifierNotAssignedToEntityTypeOnDomain"/> class.
-        /// </summary>
         /// <param name="identifier">The identifier concerned.</param>
         public EntityIdentifierNotAssignedToEntityTypeOnDomain(string identifier)
             : base(EIS_ERROR_CODE.EntityIdentifierNotAssignedToEntityTypeOnDomain, "Entity identifier not assigned to the entity type on the domain", identifier) { }

@@ -10,9 +10,6 @@ namespace MinoTia.EIS.FaultContracts
     [XmlType(TypeName = "EntityIsActive", Namespace = "urn://EISFaultContracts")]
     public class EntityIsActive : EISFault
     {
-        /// <summary>
-        /// Initializes a new instance of the <see cref="EntityIsActive"/> class.
-        /// </summary>
         /// <param name="identifier">The identifier concerned.</param>
         public EntityIsActive(string identifier)
             : base(EIS_ERROR_CODE.EntityIsActive, "Entity is active", identifier) { }

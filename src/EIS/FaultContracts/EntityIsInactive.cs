@@ -10,9 +10,6 @@ namespace MinoTia.EIS.FaultContracts
     [XmlType(TypeName = "EntityIsInactive", Namespace = "urn://EISFaultContracts")]
     public class EntityIsInactive : EISFault
     {
-        /// <summary>
-        /// Initializes a new instance of the <see cref="EntityIsInactive"/> class.
-        /// </summary>
         /// <param name="identifier">The identifier concerned.</param>
         public EntityIsInactive(string identifier)
             : base(EIS_ERROR_CODE.EntityIsInactive, "Entity is inactive", identifier) { }

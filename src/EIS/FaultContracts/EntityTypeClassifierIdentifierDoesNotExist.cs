@@ -10,9 +10,6 @@ namespace MinoTia.EIS.FaultContracts
     [XmlType(TypeName = "EntityTypeClassifierIdentifierDoesNotExist", Namespace = "urn://EISFaultContracts")]
     public class EntityTypeClassifierIdentifierDoesNotExist : EISFault
     {
-        /// <summary>
-        /// Initializes a new instance of the <see cref="EntityTypeClassifierIdentifierDoesNotExist"/> class.
-        /// </summary>
         /// <param name="identifier">The identifier concerned.</param>
         public EntityTypeClassifierIdentifierDoesNotExist(string identifier)
             : base(EIS_ERROR_CODE.EntityTypeClassifierIdentifierDoesNotExist, "Entity type classifier identifier does not exist", identifier) { }

@@ -10,9 +10,6 @@ namespace MinoTia.EIS.FaultContracts
     [XmlType(TypeName = "EntityTypeIdentifierDoesNotExist", Namespace = "urn://EISFaultContracts")]
     public class EntityTypeIdentifierDoesNotExist : EISFault
     {
-        /// <summary>
-        /// Initializes a new instance of the <see cref="EntityTypeIdentifierDoesNotExist"/> class.
-        /// </summary>
         /// <param name="identifier">The identifier concerned.</param>
         public EntityTypeIdentifierDoesNotExist(string identifier)
             : base(EIS_ERROR_CODE.EntityTypeIdentifierDoesNotExist, "Entity type identifier does not exist", identifier) { }

@@ -10,9 +10,6 @@ namespace MinoTia.EIS.FaultContracts
     [XmlType(TypeName = "EntityTypeNotAssignedToDomain", Namespace = "urn://EISFaultContracts")]
     public class EntityTypeNotAssignedToDomain : EISFault
     {
-        /// <summary>
-        /// Initializes a new instance of the <see cref="EntityTypeNotAssignedToDomain"/> class.
-        /// </summary>
         /// <param name="identifier">The identifier concerned.</param>
         public EntityTypeNotAssignedToDomain(string identifier)
             : base(EIS_ERROR_CODE.EntityTypeNotAssignedToDomain, "Entity type not assigned to domain", identifier) { }

@@ -10,9 +10,6 @@ namespace MinoTia.EIS.FaultContracts
     [XmlType(TypeName = "FunctionForMatchAlreadyExists", Namespace = "urn://EISFaultContracts")]
     public class FunctionForMatchAlreadyExists : EISFault
     {
-        /// <summary>
-        /// Initializes a new instance of the <see cref="FunctionForMatchAlreadyExists"/> class.
-        /// </summary>
         /// <param name="identifier">The identifier concerned.</param>
         public FunctionForMatchAlreadyExists(string identifier)
             : base(EIS_ERROR_CODE.FunctionForMatchAlreadyExists, "Function for match already exists", identifier) { }

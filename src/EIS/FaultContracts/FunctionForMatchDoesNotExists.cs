@@ -10,9 +10,6 @@ namespace MinoTia.EIS.FaultContracts
     [XmlType(TypeName = "FunctionForMatchDoesNotExists", Namespace = "urn://EISFaultContracts")]
     public class FunctionForMatchDoesNotExists : EISFault
     {
-        /// <summary>
-        /// Initializes a new instance of the <see cref="FunctionForMatchDoesNotExists"/> class.
-        /// </summary>
         /// <param name="identifier">The identifier concerned.</param>
         public FunctionForMatchDoesNotExists(string identifier)
             : base(EIS_ERROR_CODE.FunctionForMatchDoesNotExists, "Function for match does not exist", identifier) { }

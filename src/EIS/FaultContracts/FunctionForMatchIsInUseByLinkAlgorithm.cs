@@ -10,9 +10,6 @@ namespace MinoTia.EIS.FaultContracts
     [XmlType(TypeName = "FunctionForMatchIsInUseByLinkAlgorithm", Namespace = "urn://EISFaultContracts")]
     public class FunctionForMatchIsInUseByLinkAlgorithm : EISFault
     {
-        /// <summary>
-        /// Initializes a new instance of the <see cref="FunctionForMatchIsInUseByLinkAlgorithm"/> class.
-        /// </summary>
         /// <param name="identifier">The identifier concerned.</param>
         public FunctionForMatchIsInUseByLinkAlgorithm(string identifier)
             : base(EIS_ERROR_CODE.FunctionForMatchIsInUseByLinkAlgorithm, "Function for match is in use by the link algorithm", identifier) { }

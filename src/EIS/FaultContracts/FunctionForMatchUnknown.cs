@@ -10,9 +10,6 @@ namespace MinoTia.EIS.FaultContracts
     [XmlType(TypeName = "FunctionForMatchUnknown", Namespace = "urn://EISFaultContracts")]
     public class FunctionForMatchUnknown : EISFault
     {
-        /// <summary>
-        /// Initializes a new instance of the <see cref="FunctionForMatchUnknown"/> class.
-        /// </summary>
         /// <param name="identifier">The identifier concerned.</param>
         public FunctionForMatchUnknown(string identifier)
             : base(EIS_ERROR_CODE.FunctionForMatchUnknown, "Function for match unknown", identifier) { }

@@ -10,9 +10,6 @@ namespace MinoTia.EIS.FaultContracts
     [XmlType(TypeName = "IdentifierMustBeUnique", Namespace = "urn://EISFaultContracts")]
     public class IdentifierMustBeUnique : EISFault
     {
-        /// <summary>
-        /// Initializes a new instance of the <see cref="IdentifierMustBeUnique"/> class.
-        /// </summary>
         /// <param name="identifier">The identifier concerned.</param>
         public IdentifierMustBeUnique(string identifier)
             : base(EIS_ERROR_CODE.IdentifierMustBeUnique, "Identifier must be unique", identifier) { }

@@ -10,9 +10,6 @@ namespace MinoTia.EIS.FaultContracts
     [XmlType(TypeName = "InsufficientTraits", Namespace = "urn://EISFaultContracts")]
     public class InsufficientTraits : EISFault
     {
-        /// <summary>
-        /// Initializes a new instance of the <see cref="InsufficientTraits"/> class.
-        /// </summary>
         /// <param name="identifier">The identifier concerned.</param>
         public InsufficientTraits(string identifier)
             : base(EIS_ERROR_CODE.InsufficientTraits, "Mandatory trait without value", identifier) { }

@@ -10,9 +10,6 @@ namespace MinoTia.EIS.FaultContracts
     [XmlType(TypeName = "InvalidDataTypeForTrait", Namespace = "urn://EISFaultContracts")]
     public class InvalidDataTypeForTrait : EISFault
     {
-        /// <summary>
-        /// Initializes a new instance of the <see cref="InvalidDataTypeForTrait"/> class.
-        /// </summary>
         /// <param name="identifier">The identifier concerned.</param>
         public InvalidDataTypeForTrait(string identifier)
             : base(EIS_ERROR_CODE.InvalidDataTypeForTrait, "Invalid data type for trait", identifier) { }

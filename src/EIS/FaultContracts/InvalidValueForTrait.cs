@@ -10,9 +10,6 @@ namespace MinoTia.EIS.FaultContracts
     [XmlType(TypeName = "InvalidValueForTrait", Namespace = "urn://EISFaultContracts")]
     public class InvalidValueForTrait : EISFault
     {
-        /// <summary>
-        /// Initializes a new instance of the <see cref="InvalidValueForTrait"/> class.
-        /// </summary>
         /// <param name="identifier">The identifier concerned.</param>
         public InvalidValueForTrait(string identifier)
             : base(EIS_ERROR_CODE.InvalidValueForTrait, "Invalid value for trait", identifier) { }

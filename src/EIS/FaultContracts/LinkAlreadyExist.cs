@@ -10,9 +10,6 @@ namespace MinoTia.EIS.FaultContracts
     [XmlType(TypeName = "LinkAlreadyExist", Namespace = "urn://EISFaultContracts")]
     public class LinkAlreadyExist : EISFault
     {
-        /// <summary>
-        /// Initializes a new instance of the <see cref="LinkAlreadyExist"/> class.
-        /// </summary>
         /// <param name="identifier">The identifier concerned.</param>
         public LinkAlreadyExist(string identifier)
             : base(EIS_ERROR_CODE.LinkAlreadyExist, "Link already exists", identifier) { }

@@ -10,9 +10,6 @@ namespace MinoTia.EIS.FaultContracts
     [XmlType(TypeName = "LinkDoesNotExist", Namespace = "urn://EISFaultContracts")]
     public class LinkDoesNotExist : EISFault
     {
-        /// <summary>
-        /// Initializes a new instance of the <see cref="LinkDoesNotExist"/> class.
-        /// </summary>
         /// <param name="identifier">The identifier concerned.</param>
         public LinkDoesNotExist(string identifier)
             : base(EIS_ERROR_CODE.LinkDoesNotExist, "Link does not exist", identifier) { }

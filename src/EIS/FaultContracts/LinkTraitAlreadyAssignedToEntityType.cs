@@ -10,9 +10,6 @@ namespace MinoTia.EIS.FaultContracts
     [XmlType(TypeName = "LinkTraitAlreadyAssignedToEntityType", Namespace = "urn://EISFaultContracts")]
     public class LinkTraitAlreadyAssignedToEntityType : EISFault
     {
-        /// <summary>
-        /// Initializes a new instance of the <see cref="LinkTraitAlreadyAssignedToEntityType"/> class.
-        /// </summary>
         /// <param name="identifier">The identifier concerned.</param>
         public LinkTraitAlreadyAssignedToEntityType(string identifier)
             : base(EIS_ERROR_CODE.LinkTraitAlreadyAssignedToEntityType, "Link trait already assigned to entity type", identifier) { }

@@ -10,9 +10,6 @@ namespace MinoTia.EIS.FaultContracts
     [XmlType(TypeName = "LinkTraitDoesNotExists", Namespace = "urn://EISFaultContracts")]
     public class LinkTraitDoesNotExists : EISFault
     {
-        /// <summary>
-        /// Initializes a new instance of the <see cref="LinkTraitDoesNotExists"/> class.
-        /// </summary>
         /// <param name="identifier">The identifier concerned.</param>
         public LinkTraitDoesNotExists(string identifier)
             : base(EIS_ERROR_CODE.LinkTraitDoesNotExists, "Link trait does not exist", identifier) { }

@@ -10,9 +10,6 @@ namespace MinoTia.EIS.FaultContracts
     [XmlType(TypeName = "MatchingAlgorithmNotSupported", Namespace = "urn://EISFaultContracts")]
     public class MatchingAlgorithmNotSupported : EISFault
     {
-        /// <summary>
-        /// Initializes a new instance of the <see cref="MatchingAlgorithmNotSupported"/> class.
-        /// </summary>
         /// <param name="identifier">The identifier concerned.</param>
         public MatchingAlgorithmNotSupported(string identifier)
             : base(EIS_ERROR_CODE.MatchingAlgorithmNotSuported, "Matching algorithm not supported for the trait", identifier) { }

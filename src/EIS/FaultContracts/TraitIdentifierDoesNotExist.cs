@@ -10,9 +10,6 @@ namespace MinoTia.EIS.FaultContracts
     [XmlType(TypeName = "TraitIdentifierDoesNotExist", Namespace = "urn://EISFaultContracts")]
     public class TraitIdentifierDoesNotExist : EISFault
     {
-        /// <summary>
-        /// Initializes a new instance of the <see cref="TraitIdentifierDoesNotExist"/> class.
-        /// </summary>
         /// <param name="identifier">The identifier concerned.</param>
         public TraitIdentifierDoesNotExist(string identifier)
             : base(EIS_ERROR_CODE.TraitIdentifierDoesNotExist, "Trait identifier does not exist", identifier) { }

@@ -10,9 +10,6 @@ namespace MinoTia.EIS.FaultContracts
     [XmlType(TypeName = "TraitListDuplicates", Namespace = "urn://EISFaultContracts")]
     public class TraitListDuplicates : EISFault
     {
-        /// <summary>
-        /// Initializes a new instance of the <see cref="TraitListDuplicates"/> class.
-        /// </summary>
         /// <param name="identifier">The identifier concerned.</param>
         public TraitListDuplicates(string identifier)
             : base(EIS_ERROR_CODE.TraitListDuplicates, "Trait stands more than once in the list", identifier) { }

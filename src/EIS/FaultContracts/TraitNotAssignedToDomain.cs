@@ -10,9 +10,6 @@ namespace MinoTia.EIS.FaultContracts
     [XmlType(TypeName = "TraitNotAssignedToDomain", Namespace = "urn://EISFaultContracts")]
     public class TraitNotAssignedToDomain : EISFault
     {
-        /// <summary>
-        /// Initializes a new instance of the <see cref="TraitNotAssignedToDomain"/> class.
-        /// </summary>
         /// <param name="identifier">The identifier concerned.</param>
         public TraitNotAssignedToDomain(string identifier)
             : base(EIS_ERROR_CODE.TraitNotAssignedToEntityTypeOnDomain, "Trait not assigned to domain", identifier) { }

@@ -10,9 +10,6 @@ namespace MinoTia.EIS.FaultContracts
     [XmlType(TypeName = "TraitNotAssignedToEntityTypeOnDomain", Namespace = "urn://EISFaultContracts")]
     public class TraitNotAssignedToEntityTypeOnDomain : EISFault
     {
-        /// <summary>
-        /// Initializes a new instance of the <see cref="TraitNotAssignedToEntityTypeOnDomain"/> class.
-        /// </summary>
         /// <param name="identifier">The identifier concerned.</param>
         public TraitNotAssignedToEntityTypeOnDomain(string identifier)
             : base(EIS_ERROR_CODE.TraitNotAssignedToEntityTypeOnDomain, "Trait not assigned to the entity type on the domain", identifier) { }
