@@ -41,10 +41,10 @@ namespace MinoTia.EIS
         /// <inheritdoc/>
         public void ModifyTraitFromLinkAlgorithm(LinkTrait linkTrait)
         {
-            GetLinkTrait(linkTrait?.identifier ?? 0);
             Check(linkTrait);
-            Execute("UPDATE tbl_LinkTrait SET entityType = @p1, trait = @p2, functionName = @p3 WHERE id = @p0",
-                linkTrait.identifier, linkTrait.entityTypeIdentifier, linkTrait.traitIdentifier, linkTrait.functionName);
+            if (Execute("UPDATE tbl_LinkTrait SET entityType = @p1, trait = @p2, functionName = @p3 WHERE id = @p0",
+                linkTrait.identifier, linkTrait.entityTypeIdentifier, linkTrait.traitIdentifier, linkTrait.functionName) == 0)
+                throw Fault(new LinkTraitDoesNotExists(linkTrait.identifier.ToString()));
         }
 
         /// <inheritdoc/>

@@ -46,6 +46,8 @@ namespace MinoTia.EIS.Tests
             Assert.Contains(links.GetAllLinkTraits(), t => t.identifier == id && t.traitIdentifier == s.Trait("String"));
             links.DeleteTraitFromLinkAlgorithm(id);
             Assert.Throws<FaultException<LinkTraitDoesNotExists>>(() => links.GetLinkTrait(id));
+            Assert.Throws<FaultException<LinkTraitDoesNotExists>>(() => links.ModifyTraitFromLinkAlgorithm(
+                new LinkTrait { identifier = id, entityTypeIdentifier = s.Type, traitIdentifier = s.Trait("String"), functionName = "upper" }));
 
             var other = new Scenario();
             Assert.Throws<FaultException<TraitNotAssignedToEntityType>>(() =>
