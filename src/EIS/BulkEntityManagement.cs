@@ -42,8 +42,7 @@ namespace MinoTia.EIS
                 string result;
                 try
                 {
-                    if (importOption == "Update" || importOption == "InsertOrUpdate" && (long)Scalar(
-                        "SELECT count(*) FROM tbl_Entity WHERE domain = @p0 AND entityType = @p1 AND identifier = @p2", domain, Physician, values[0]) > 0)
+                    if (importOption == "Update" || importOption == "InsertOrUpdate" && EntityExists(domain, Physician, values[0]))
                     {
                         entities.UpdateTraitValues(entity);
                         result = "Updated";

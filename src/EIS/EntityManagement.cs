@@ -26,7 +26,7 @@ namespace MinoTia.EIS
                 if (!Assignments.Any(a => a.Trait == trait.identifier && a.EntityType == entity.entityTypeIdentifier && a.Domain == entity.domainIdentifier))
                     throw Fault(new TraitNotAssignedToEntityTypeOnDomain(trait.identifier));
                 if (values.ContainsKey(trait.identifier)) throw Fault(new TraitListDuplicates(trait.identifier));
-                if (!string.IsNullOrEmpty(trait.dataType) && !string.Equals(trait.dataType, definition.dataType, StringComparison.OrdinalIgnoreCase)
+                if (!TraitValues.IsDataTypeOf(trait.dataType, definition.dataType)
                     || !string.IsNullOrEmpty(trait.value) && !TraitValues.IsValid(definition.dataType, trait.value))
                     throw Fault(new DataTypeUnknown(trait.identifier));
                 values[trait.identifier] = trait.value ?? "";
@@ -61,8 +61,7 @@ namespace MinoTia.EIS
             Required(entity, "entity");
             CheckTypeOnDomain(entity.domainIdentifier, entity.entityTypeIdentifier);
             var identifier = string.IsNullOrEmpty(entity.entityIdentifier) ? Guid.NewGuid().ToString("N") : entity.entityIdentifier;
-            if ((long)Scalar("SELECT count(*) FROM tbl_Entity WHERE domain = @p0 AND entityType = @p1 AND identifier = @p2",
-                entity.domainIdentifier, entity.entityTypeIdentifier, identifier) > 0)
+            if (EntityExists(entity.domainIdentifier, entity.entityTypeIdentifier, identifier))
                 throw Fault(new EntityIdentifierMustBeUniqueForEntityTypeOnDomain(identifier));
             var values = CheckTraits(entity).Where(v => v.Value != "").ToDictionary(v => v.Key, v => v.Value);
             CheckMandatory(entity, values.ContainsKey);

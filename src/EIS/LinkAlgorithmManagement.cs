@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Linq;
-using System.ServiceModel;
 using MinoTia.EIS.FaultContracts;
 using MinoTia.HL7.ITS.Extension.EIS;
 using static MinoTia.EIS.Registry;
@@ -24,7 +23,7 @@ namespace MinoTia.EIS
             CheckTrait(linkTrait.traitIdentifier);
             CheckEntityType(linkTrait.entityTypeIdentifier);
             if (!Assignments.Any(a => a.Trait == linkTrait.traitIdentifier && a.EntityType == linkTrait.entityTypeIdentifier))
-                throw new FaultException<TraitNotAssignedToEntityType>(new TraitNotAssignedToEntityType(linkTrait.entityTypeIdentifier), "Trait not assigned to entity type: " + linkTrait.traitIdentifier);
+                throw TraitNotAssigned(linkTrait.traitIdentifier, linkTrait.entityTypeIdentifier);
             if ((long)Scalar("SELECT count(*) FROM tbl_LinkTrait WHERE entityType = @p0 AND trait = @p1 AND id <> @p2",
                 linkTrait.entityTypeIdentifier, linkTrait.traitIdentifier, linkTrait.identifier) > 0)
                 throw Fault(new LinkTraitAlreadyAssignedToEntityType(linkTrait.traitIdentifier));

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.ServiceModel;
 using MinoTia.EIS.FaultContracts;
 using MinoTia.HL7.ITS;
 using MinoTia.HL7.ITS.Extension.EIS;
@@ -41,8 +40,8 @@ namespace MinoTia.EIS
             {
                 var definition = CheckTrait(criterion.identifier);
                 if (!Assignments.Any(a => a.Trait == criterion.identifier && types.Contains(a.EntityType)))
-                    throw new FaultException<TraitNotAssignedToEntityType>(new TraitNotAssignedToEntityType(string.Join(", ", types)), "Trait not assigned to entity type: " + criterion.identifier);
-                if (!string.IsNullOrEmpty(criterion.dataType) && !string.Equals(criterion.dataType, definition.dataType, StringComparison.OrdinalIgnoreCase))
+                    throw TraitNotAssigned(criterion.identifier, string.Join(", ", types));
+                if (!TraitValues.IsDataTypeOf(criterion.dataType, definition.dataType))
                     throw Fault(new InvalidDataTypeForTrait(criterion.identifier));
                 if (!TraitValues.Fits(definition.dataType, criterion.matchingAlgorithm))
                     throw Fault(new MatchingAlgorithmNotSupported(criterion.identifier));

@@ -170,6 +170,18 @@ namespace MinoTia.EIS
         }
 
         /// <summary>
+        /// Whether an entity of the identifier stands on the domain under the type.
+        /// </summary>
+        public static bool EntityExists(string domain, string type, string identifier) =>
+            (long)Scalar("SELECT count(*) FROM tbl_Entity WHERE domain = @p0 AND entityType = @p1 AND identifier = @p2", domain, type, identifier) > 0;
+
+        /// <summary>
+        /// The fault TraitNotAssignedToEntityType, which carries no message of its own for the reason.
+        /// </summary>
+        public static FaultException<TraitNotAssignedToEntityType> TraitNotAssigned(string trait, string entityType) =>
+            new FaultException<TraitNotAssignedToEntityType>(new TraitNotAssignedToEntityType(entityType), "Trait not assigned to entity type: " + trait);
+
+        /// <summary>
         /// Finds an entity by domain (null: any), type and identifier: its key and whether it is active.
         /// </summary>
         public static (int key, bool active) FindEntity(string domain, string type, string identifier)

@@ -21,6 +21,12 @@ namespace MinoTia.EIS
         public static bool IsDataType(string dataType) => DataTypes.Contains(dataType, StringComparer.OrdinalIgnoreCase);
 
         /// <summary>
+        /// Whether a given data type is empty or, ignoring case, the trait's own.
+        /// </summary>
+        public static bool IsDataTypeOf(string given, string dataType) =>
+            string.IsNullOrEmpty(given) || string.Equals(given, dataType, StringComparison.OrdinalIgnoreCase);
+
+        /// <summary>
         /// Whether the value is a text of the data type.
         /// </summary>
         public static bool IsValid(string dataType, string value)
