@@ -311,6 +311,7 @@ namespace MinoTia.EIS
         [System.ServiceModel.FaultContract(typeof(MinoTia.EIS.FaultContracts.NullMethodeParameterOrNoValueStored))]
         [System.ServiceModel.FaultContract(typeof(MinoTia.EIS.FaultContracts.EntityTypeIdentifierDoesNotExist))]
         [System.ServiceModel.FaultContract(typeof(MinoTia.EIS.FaultContracts.DomainIdentifierDoesNotExist))]
+        [System.ServiceModel.FaultContract(typeof(MinoTia.EIS.FaultContracts.EntityTypeClassifierIdentifierDoesNotExist))]
         [System.ServiceModel.FaultContract(typeof(MinoTia.EIS.FaultContracts.UnexpectedError))]
         void UpdateEntityTypeDefinition(MinoTia.HL7.ITS.Extension.EIS.EntityType entityType);
         

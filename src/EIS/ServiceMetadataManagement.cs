@@ -102,6 +102,7 @@ namespace MinoTia.EIS
         {
             Required(entityType, "entityType");
             var type = CheckEntityType(entityType.identifier);
+            if (entityType.entityTypeClassifierIdentifier != null) CheckClassifier(entityType.entityTypeClassifierIdentifier);
             var domains = entityType.domainIdentifiers ?? new List<string>();
             domains.ForEach(d => CheckDomain(d));
             Change("UPDATE tbl_EntityType SET classifier = @p1, description = @p2 WHERE identifier = @p0;" +

@@ -1,5 +1,7 @@
 using System.Collections.Generic;
+using System.IO;
 using System.ServiceModel;
+using System.Xml.Serialization;
 using MinoTia.EIS.FaultContracts;
 using MinoTia.HL7.ITS.Extension.EIS;
 using Xunit;
@@ -41,15 +43,22 @@ namespace MinoTia.EIS.Tests
         public void MetadataRulesAnswerTheirFaults()
         {
             var scenario = new Scenario();
-            Assert.Throws<FaultException<DomainIdentifierDoesNotExist>>(() => metadata.RetrieveDomainDefinition("nowhere" + scenario.Id));
+            var unknown = Assert.Throws<FaultException<DomainIdentifierDoesNotExist>>(() => metadata.RetrieveDomainDefinition("nowhere" + scenario.Id));
             Assert.Throws<FaultException<DomainIdentifierDoesNotExist>>(() => metadata.AssignEntityTypeToDomain(scenario.Type, "nowhere" + scenario.Id));
             Assert.Throws<FaultException<IdentifierMustBeUnique>>(() => metadata.CreateDomain(new Domain { identifier = scenario.Domain, version = "1", description = "again" }));
             Assert.Throws<FaultException<IdentifierMustBeUnique>>(() => metadata.CreateTrait(new Trait { identifier = scenario.Trait("Int"), dataType = "Int" }));
             var missing = Assert.Throws<FaultException<NullMethodeParameterOrNoValueStored>>(() => metadata.CreateDomain(new Domain { identifier = "V" + scenario.Id, description = "no version" }));
             Assert.Equal("version", missing.Detail.ParameterName);
+            var xml = new StringWriter();
+            var serializer = new XmlSerializer(typeof(NullMethodeParameterOrNoValueStored));
+            serializer.Serialize(xml, missing.Detail);
+            Assert.Equal(missing.Detail.Message, ((NullMethodeParameterOrNoValueStored)serializer.Deserialize(new StringReader(xml.ToString()))).Message);
+            new XmlSerializer(typeof(DomainIdentifierDoesNotExist)).Serialize(xml, unknown.Detail);
             Assert.Throws<FaultException<InvalidDataTypeForTrait>>(() => metadata.CreateTrait(new Trait { identifier = "X" + scenario.Id, dataType = "Money" }));
             Assert.Throws<FaultException<EntityTypeClassifierIdentifierDoesNotExist>>(() =>
                 metadata.CreateEntityType(new EntityType { identifier = "X" + scenario.Id, entityTypeClassifierIdentifier = "nothing" }));
+            Assert.Throws<FaultException<EntityTypeClassifierIdentifierDoesNotExist>>(() =>
+                metadata.UpdateEntityTypeDefinition(new EntityType { identifier = scenario.Type, entityTypeClassifierIdentifier = "nothing" }));
 
             metadata.CreateEntityType(new EntityType { identifier = "Lone" + scenario.Id, entityTypeClassifierIdentifier = "C" + scenario.Id });
             Assert.Throws<FaultException<EntityTypeNotAssignedToDomain>>(() => metadata.CreateTraitAssignment(scenario.Trait("Int"), "Lone" + scenario.Id, false));

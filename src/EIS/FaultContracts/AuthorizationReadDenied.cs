@@ -13,5 +13,6 @@ namespace MinoTia.EIS.FaultContracts
         /// <param name="identifier">The identifier concerned.</param>
         public AuthorizationReadDenied(string identifier)
             : base(EIS_ERROR_CODE.AuthorizationReadDenied, "Read access denied", identifier) { }
+        public AuthorizationReadDenied() : this(null) { }
     }
 }

@@ -13,5 +13,6 @@ namespace MinoTia.EIS.FaultContracts
         /// <param name="identifier">The identifier concerned.</param>
         public AuthorizationUpdateDenied(string identifier)
             : base(EIS_ERROR_CODE.AuthorizationUpdateDenied, "Update access denied", identifier) { }
+        public AuthorizationUpdateDenied() : this(null) { }
     }
 }

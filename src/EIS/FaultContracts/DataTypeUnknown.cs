@@ -13,5 +13,6 @@ namespace MinoTia.EIS.FaultContracts
         /// <param name="identifier">The identifier concerned.</param>
         public DataTypeUnknown(string identifier)
             : base(EIS_ERROR_CODE.DataTypeUnknown, "Data type unknown or value not of the trait's data type", identifier) { }
+        public DataTypeUnknown() : this(null) { }
     }
 }

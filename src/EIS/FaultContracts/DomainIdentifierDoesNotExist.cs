@@ -13,5 +13,6 @@ namespace MinoTia.EIS.FaultContracts
         /// <param name="identifier">The identifier concerned.</param>
         public DomainIdentifierDoesNotExist(string identifier)
             : base(EIS_ERROR_CODE.DomainIdentifierDoesNotExist, "Domain identifier does not exist", identifier) { }
+        public DomainIdentifierDoesNotExist() : this(null) { }
     }
 }

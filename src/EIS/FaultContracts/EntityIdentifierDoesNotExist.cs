@@ -13,5 +13,6 @@ namespace MinoTia.EIS.FaultContracts
         /// <param name="identifier">The identifier concerned.</param>
         public EntityIdentifierDoesNotExist(string identifier)
             : base(EIS_ERROR_CODE.EntityIdentifierDoesNotExist, "Entity identifier does not exist", identifier) { }
+        public EntityIdentifierDoesNotExist() : this(null) { }
     }
 }

@@ -13,5 +13,6 @@ namespace MinoTia.EIS.FaultContracts
         /// <param name="identifier">The identifier concerned.</param>
         public EntityIdentifierMustBeUniqueForEntityTypeOnDomain(string identifier)
             : base(EIS_ERROR_CODE.EntityIdentifierMustBeUniqueForEntityTypeOnDomain, "Entity identifier must be unique for the entity type on the domain", identifier) { }
+        public EntityIdentifierMustBeUniqueForEntityTypeOnDomain() : this(null) { }
     }
 }

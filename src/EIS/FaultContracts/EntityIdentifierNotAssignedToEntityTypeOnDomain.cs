@@ -13,5 +13,6 @@ namespace MinoTia.EIS.FaultContracts
         /// <param name="identifier">The identifier concerned.</param>
         public EntityIdentifierNotAssignedToEntityTypeOnDomain(string identifier)
             : base(EIS_ERROR_CODE.EntityIdentifierNotAssignedToEntityTypeOnDomain, "Entity identifier not assigned to the entity type on the domain", identifier) { }
+        public EntityIdentifierNotAssignedToEntityTypeOnDomain() : this(null) { }
     }
 }

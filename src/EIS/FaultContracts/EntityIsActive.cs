@@ -13,5 +13,6 @@ namespace MinoTia.EIS.FaultContracts
         /// <param name="identifier">The identifier concerned.</param>
         public EntityIsActive(string identifier)
             : base(EIS_ERROR_CODE.EntityIsActive, "Entity is active", identifier) { }
+        public EntityIsActive() : this(null) { }
     }
 }

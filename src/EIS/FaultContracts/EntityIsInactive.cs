@@ -13,5 +13,6 @@ namespace MinoTia.EIS.FaultContracts
         /// <param name="identifier">The identifier concerned.</param>
         public EntityIsInactive(string identifier)
             : base(EIS_ERROR_CODE.EntityIsInactive, "Entity is inactive", identifier) { }
+        public EntityIsInactive() : this(null) { }
     }
 }

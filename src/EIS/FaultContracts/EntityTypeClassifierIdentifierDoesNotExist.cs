@@ -13,5 +13,6 @@ namespace MinoTia.EIS.FaultContracts
         /// <param name="identifier">The identifier concerned.</param>
         public EntityTypeClassifierIdentifierDoesNotExist(string identifier)
             : base(EIS_ERROR_CODE.EntityTypeClassifierIdentifierDoesNotExist, "Entity type classifier identifier does not exist", identifier) { }
+        public EntityTypeClassifierIdentifierDoesNotExist() : this(null) { }
     }
 }

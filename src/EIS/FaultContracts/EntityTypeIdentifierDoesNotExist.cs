@@ -13,5 +13,6 @@ namespace MinoTia.EIS.FaultContracts
         /// <param name="identifier">The identifier concerned.</param>
         public EntityTypeIdentifierDoesNotExist(string identifier)
             : base(EIS_ERROR_CODE.EntityTypeIdentifierDoesNotExist, "Entity type identifier does not exist", identifier) { }
+        public EntityTypeIdentifierDoesNotExist() : this(null) { }
     }
 }

@@ -13,5 +13,6 @@ namespace MinoTia.EIS.FaultContracts
         /// <param name="identifier">The identifier concerned.</param>
         public EntityTypeNotAssignedToDomain(string identifier)
             : base(EIS_ERROR_CODE.EntityTypeNotAssignedToDomain, "Entity type not assigned to domain", identifier) { }
+        public EntityTypeNotAssignedToDomain() : this(null) { }
     }
 }

@@ -13,5 +13,6 @@ namespace MinoTia.EIS.FaultContracts
         /// <param name="identifier">The identifier concerned.</param>
         public FunctionForMatchAlreadyExists(string identifier)
             : base(EIS_ERROR_CODE.FunctionForMatchAlreadyExists, "Function for match already exists", identifier) { }
+        public FunctionForMatchAlreadyExists() : this(null) { }
     }
 }

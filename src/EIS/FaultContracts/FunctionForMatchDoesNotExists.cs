@@ -13,5 +13,6 @@ namespace MinoTia.EIS.FaultContracts
         /// <param name="identifier">The identifier concerned.</param>
         public FunctionForMatchDoesNotExists(string identifier)
             : base(EIS_ERROR_CODE.FunctionForMatchDoesNotExists, "Function for match does not exist", identifier) { }
+        public FunctionForMatchDoesNotExists() : this(null) { }
     }
 }

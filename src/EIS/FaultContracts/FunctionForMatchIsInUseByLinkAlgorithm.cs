@@ -13,5 +13,6 @@ namespace MinoTia.EIS.FaultContracts
         /// <param name="identifier">The identifier concerned.</param>
         public FunctionForMatchIsInUseByLinkAlgorithm(string identifier)
             : base(EIS_ERROR_CODE.FunctionForMatchIsInUseByLinkAlgorithm, "Function for match is in use by the link algorithm", identifier) { }
+        public FunctionForMatchIsInUseByLinkAlgorithm() : this(null) { }
     }
 }

@@ -13,5 +13,6 @@ namespace MinoTia.EIS.FaultContracts
         /// <param name="identifier">The identifier concerned.</param>
         public FunctionForMatchUnknown(string identifier)
             : base(EIS_ERROR_CODE.FunctionForMatchUnknown, "Function for match unknown", identifier) { }
+        public FunctionForMatchUnknown() : this(null) { }
     }
 }

@@ -13,5 +13,6 @@ namespace MinoTia.EIS.FaultContracts
         /// <param name="identifier">The identifier concerned.</param>
         public IdentifierMustBeUnique(string identifier)
             : base(EIS_ERROR_CODE.IdentifierMustBeUnique, "Identifier must be unique", identifier) { }
+        public IdentifierMustBeUnique() : this(null) { }
     }
 }

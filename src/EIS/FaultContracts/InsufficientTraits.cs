@@ -13,5 +13,6 @@ namespace MinoTia.EIS.FaultContracts
         /// <param name="identifier">The identifier concerned.</param>
         public InsufficientTraits(string identifier)
             : base(EIS_ERROR_CODE.InsufficientTraits, "Mandatory trait without value", identifier) { }
+        public InsufficientTraits() : this(null) { }
     }
 }

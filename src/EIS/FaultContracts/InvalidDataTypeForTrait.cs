@@ -13,5 +13,6 @@ namespace MinoTia.EIS.FaultContracts
         /// <param name="identifier">The identifier concerned.</param>
         public InvalidDataTypeForTrait(string identifier)
             : base(EIS_ERROR_CODE.InvalidDataTypeForTrait, "Invalid data type for trait", identifier) { }
+        public InvalidDataTypeForTrait() : this(null) { }
     }
 }

@@ -13,5 +13,6 @@ namespace MinoTia.EIS.FaultContracts
         /// <param name="identifier">The identifier concerned.</param>
         public InvalidValueForTrait(string identifier)
             : base(EIS_ERROR_CODE.InvalidValueForTrait, "Invalid value for trait", identifier) { }
+        public InvalidValueForTrait() : this(null) { }
     }
 }

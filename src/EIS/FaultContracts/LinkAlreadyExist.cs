@@ -13,5 +13,6 @@ namespace MinoTia.EIS.FaultContracts
         /// <param name="identifier">The identifier concerned.</param>
         public LinkAlreadyExist(string identifier)
             : base(EIS_ERROR_CODE.LinkAlreadyExist, "Link already exists", identifier) { }
+        public LinkAlreadyExist() : this(null) { }
     }
 }

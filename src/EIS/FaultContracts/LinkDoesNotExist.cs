@@ -13,5 +13,6 @@ namespace MinoTia.EIS.FaultContracts
         /// <param name="identifier">The identifier concerned.</param>
         public LinkDoesNotExist(string identifier)
             : base(EIS_ERROR_CODE.LinkDoesNotExist, "Link does not exist", identifier) { }
+        public LinkDoesNotExist() : this(null) { }
     }
 }

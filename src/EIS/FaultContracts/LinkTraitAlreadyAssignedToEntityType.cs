@@ -13,5 +13,6 @@ namespace MinoTia.EIS.FaultContracts
         /// <param name="identifier">The identifier concerned.</param>
         public LinkTraitAlreadyAssignedToEntityType(string identifier)
             : base(EIS_ERROR_CODE.LinkTraitAlreadyAssignedToEntityType, "Link trait already assigned to entity type", identifier) { }
+        public LinkTraitAlreadyAssignedToEntityType() : this(null) { }
     }
 }

@@ -13,5 +13,6 @@ namespace MinoTia.EIS.FaultContracts
         /// <param name="identifier">The identifier concerned.</param>
         public LinkTraitDoesNotExists(string identifier)
             : base(EIS_ERROR_CODE.LinkTraitDoesNotExists, "Link trait does not exist", identifier) { }
+        public LinkTraitDoesNotExists() : this(null) { }
     }
 }

@@ -13,5 +13,6 @@ namespace MinoTia.EIS.FaultContracts
         /// <param name="identifier">The identifier concerned.</param>
         public MatchingAlgorithmNotSupported(string identifier)
             : base(EIS_ERROR_CODE.MatchingAlgorithmNotSuported, "Matching algorithm not supported for the trait", identifier) { }
+        public MatchingAlgorithmNotSupported() : this(null) { }
     }
 }

@@ -12,6 +12,12 @@ namespace MinoTia.EIS.FaultContracts
     {
         private string _message = "Parameter is null";
         private string _parameterName = "";
+        [NonSerialized] private bool _whole;
+
+        /// <summary>
+        /// Initializes a new instance for the XML serializer.
+        /// </summary>
+        public NullMethodeParameterOrNoValueStored() { }
 
         public NullMethodeParameterOrNoValueStored(string parameterName)
         {
@@ -19,7 +25,7 @@ namespace MinoTia.EIS.FaultContracts
         }
 
         /// <summary>
-        /// Gets the message followed by the parameter's name.
+        /// Gets the message followed by the parameter's name, or the whole message that the serializer set.
         /// </summary>
         /// <value>The message.</value>
         [XmlElement(IsNullable = false, ElementName = "message")]
@@ -27,8 +33,9 @@ namespace MinoTia.EIS.FaultContracts
         {
             get
             {
-                return _message + (_parameterName == "" ? "" : _parameterName);
+                return _whole ? _message : _message + (_parameterName == "" ? "" : _parameterName);
             }
+            set { _message = value; _whole = true; }
         }
 
         /// <summary>

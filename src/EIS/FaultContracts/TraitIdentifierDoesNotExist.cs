@@ -13,5 +13,6 @@ namespace MinoTia.EIS.FaultContracts
         /// <param name="identifier">The identifier concerned.</param>
         public TraitIdentifierDoesNotExist(string identifier)
             : base(EIS_ERROR_CODE.TraitIdentifierDoesNotExist, "Trait identifier does not exist", identifier) { }
+        public TraitIdentifierDoesNotExist() : this(null) { }
     }
 }

@@ -13,5 +13,6 @@ namespace MinoTia.EIS.FaultContracts
         /// <param name="identifier">The identifier concerned.</param>
         public TraitListDuplicates(string identifier)
             : base(EIS_ERROR_CODE.TraitListDuplicates, "Trait stands more than once in the list", identifier) { }
+        public TraitListDuplicates() : this(null) { }
     }
 }

@@ -13,5 +13,6 @@ namespace MinoTia.EIS.FaultContracts
         /// <param name="identifier">The identifier concerned.</param>
         public TraitNotAssignedToDomain(string identifier)
             : base(EIS_ERROR_CODE.TraitNotAssignedToEntityTypeOnDomain, "Trait not assigned to domain", identifier) { }
+        public TraitNotAssignedToDomain() : this(null) { }
     }
 }

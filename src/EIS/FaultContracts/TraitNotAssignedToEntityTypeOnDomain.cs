@@ -13,5 +13,6 @@ namespace MinoTia.EIS.FaultContracts
         /// <param name="identifier">The identifier concerned.</param>
         public TraitNotAssignedToEntityTypeOnDomain(string identifier)
             : base(EIS_ERROR_CODE.TraitNotAssignedToEntityTypeOnDomain, "Trait not assigned to the entity type on the domain", identifier) { }
+        public TraitNotAssignedToEntityTypeOnDomain() : this(null) { }
     }
 }
