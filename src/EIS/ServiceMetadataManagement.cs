@@ -102,12 +102,12 @@ namespace MinoTia.EIS
         {
             Required(entityType, "entityType");
             var type = CheckEntityType(entityType.identifier);
-            if (entityType.entityTypeClassifierIdentifier != null) CheckClassifier(entityType.entityTypeClassifierIdentifier);
+            var classifier = CheckClassifier(entityType.entityTypeClassifierIdentifier ?? type.entityTypeClassifierIdentifier);
             var domains = entityType.domainIdentifiers ?? new List<string>();
             domains.ForEach(d => CheckDomain(d));
             Change("UPDATE tbl_EntityType SET classifier = @p1, description = @p2 WHERE identifier = @p0;" +
                 "INSERT INTO tbl_EntityTypeDomain (entityType, domain) SELECT DISTINCT @p0, unnest(@p3::text[]) ON CONFLICT DO NOTHING",
-                type.identifier, entityType.entityTypeClassifierIdentifier ?? type.entityTypeClassifierIdentifier, entityType.description, domains);
+                type.identifier, classifier.identifier, entityType.description, domains);
         }
 
         /// <inheritdoc/>
